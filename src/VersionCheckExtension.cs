@@ -6,7 +6,7 @@ namespace Jalvozo;
 public static class RegisterAndCheckVersion
 {
   /// <summary>
-  /// Runs for every new connection. The handler is registered before the local PluginVersion is
+  /// Runs for every new connection. The handler is registered before the local ModVersion is
   /// sent, so the peer's reply can be received.
   /// </summary>
   private static void Prefix(ZNetPeer peer, ref ZNet __instance)
@@ -18,7 +18,7 @@ public static class RegisterAndCheckVersion
     
     JalvozoPlugin.JalvozoLogger.LogInfo("Invoking version check");
     var pkg = new ZPackage();
-    pkg.Write(JalvozoPlugin.PluginVersion);
+    pkg.Write(JalvozoPlugin.ModVersion);
     peer.m_rpc.Invoke("Jalvozo_VersionCheck", new object[] {pkg});
   }
 }

@@ -1,0 +1,133 @@
+// Stand-in for the ItemManager library (not available from a registry): items, conversions, and prefabs loaded
+// from the asset bundles embedded in the plugin.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+namespace ItemManager
+{
+    public enum Trader
+    {
+        Haldor
+    }
+
+    public enum ConversionPiece
+    {
+        Smelter,
+        BlastFurnace
+    }
+
+    public class LocalizeKey
+    {
+        internal readonly Dictionary<string, string> m_Texts = new Dictionary<string, string>();
+
+        public LocalizeKey English(string text) => Set("English", text);
+
+        public LocalizeKey Spanish(string text) => Set("Spanish", text);
+
+        private LocalizeKey Set(string language, string text)
+        {
+            m_Texts[language] = text;
+            return this;
+        }
+    }
+
+    public class Trade
+    {
+        public Trader Trader;
+        public uint Price;
+        public uint Stack = 1;
+        public string RequiredGlobalKey;
+    }
+
+    public class Conversion
+    {
+        public Conversion(Item item)
+        {
+            item.m_Conversions.Add(this);
+        }
+
+        public string Input;
+        public ConversionPiece Piece;
+    }
+
+    public class Item
+    {
+        internal static readonly List<Item> s_Items = new List<Item>();
+        internal readonly List<Conversion> m_Conversions = new List<Conversion>();
+        internal bool m_Snapshot;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Item(string assetBundleFileName, string prefabName, string folderName = "assets")
+        {
+            AssetBundle bundle = EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName);
+            Prefab = bundle.LoadAsset<GameObject>(prefabName);
+            s_Items.Add(this);
+        }
+
+        public GameObject Prefab { get; }
+        public LocalizeKey Name { get; } = new LocalizeKey();
+        public LocalizeKey Description { get; } = new LocalizeKey();
+        public Trade Trade { get; } = new Trade();
+
+        public void Snapshot(float lightIntensity = 1.3f)
+        {
+            m_Snapshot = true;
+        }
+    }
+
+    public static class PrefabManager
+    {
+        internal static readonly List<GameObject> s_Prefabs = new List<GameObject>();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static AssetBundle RegisterAssetBundle(string assetBundleFileName, string folderName = "assets") =>
+            EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static GameObject RegisterPrefab(string assetBundleFileName, string prefabName, string folderName = "assets") =>
+            RegisterPrefab(EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName), prefabName);
+
+        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName)
+        {
+            GameObject prefab = assets.LoadAsset<GameObject>(prefabName);
+            if (prefab != null && !s_Prefabs.Contains(prefab))
+            {
+                s_Prefabs.Add(prefab);
+            }
+
+            return prefab;
+        }
+    }
+
+    /// <summary>
+    /// Each bundle is loaded once, from the resource "&lt;folder&gt;.&lt;bundle&gt;" of the plugin's assembly.
+    /// </summary>
+    internal static class EmbeddedAssetBundles
+    {
+        private static readonly Dictionary<string, AssetBundle> s_Bundles = new Dictionary<string, AssetBundle>();
+
+        internal static AssetBundle Load(Assembly assembly, string bundleName, string folderName)
+        {
+            string suffix = folderName + "." + bundleName;
+            string key = assembly.GetName().Name + ":" + suffix;
+            if (s_Bundles.TryGetValue(key, out AssetBundle loaded))
+            {
+                return loaded;
+            }
+
+            string resource = assembly.GetManifestResourceNames().SingleOrDefault(name => name.EndsWith("." + suffix) || name == suffix)
+                              ?? throw new FileNotFoundException($"No embedded asset bundle '{suffix}' in {assembly.GetName().Name}.");
+            using (Stream stream = assembly.GetManifestResourceStream(resource))
+            {
+                loaded = AssetBundle.LoadFromStream(stream);
+            }
+
+            s_Bundles[key] = loaded;
+            return loaded;
+        }
+    }
+}
