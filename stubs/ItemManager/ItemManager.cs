@@ -1,5 +1,5 @@
-// Stand-in for the ItemManager library (not available from a registry): items, conversions, and prefabs loaded
-// from the asset bundles embedded in the plugin.
+// Stand-in for the ItemManager library (not available from a registry): items, their texts, trades and
+// conversions, and the loading of the asset bundles embedded in the plugin.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -64,7 +64,7 @@ namespace ItemManager
         public Item(string assetBundleFileName, string prefabName, string folderName = "assets")
         {
             AssetBundle bundle = EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName);
-            Prefab = bundle.LoadAsset<GameObject>(prefabName);
+            Prefab = PrefabManager.RegisterPrefab(bundle, prefabName);
             s_Items.Add(this);
         }
 
@@ -76,30 +76,6 @@ namespace ItemManager
         public void Snapshot(float lightIntensity = 1.3f)
         {
             m_Snapshot = true;
-        }
-    }
-
-    public static class PrefabManager
-    {
-        internal static readonly List<GameObject> s_Prefabs = new List<GameObject>();
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static AssetBundle RegisterAssetBundle(string assetBundleFileName, string folderName = "assets") =>
-            EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public static GameObject RegisterPrefab(string assetBundleFileName, string prefabName, string folderName = "assets") =>
-            RegisterPrefab(EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName), prefabName);
-
-        public static GameObject RegisterPrefab(AssetBundle assets, string prefabName)
-        {
-            GameObject prefab = assets.LoadAsset<GameObject>(prefabName);
-            if (prefab != null && !s_Prefabs.Contains(prefab))
-            {
-                s_Prefabs.Add(prefab);
-            }
-
-            return prefab;
         }
     }
 

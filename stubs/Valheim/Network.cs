@@ -84,19 +84,3 @@ public class FejdStartup : MonoBehaviour
     {
     }
 }
-
-public class MapTable : MonoBehaviour
-{
-    public ZNetView m_nview;
-    public Switch m_readSwitch;
-    public Switch m_writeSwitch;
-
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private void Start()
-    {
-    }
-}
-
-public class Switch : MonoBehaviour
-{
-}

@@ -1,8 +1,7 @@
 // Stand-in for the game's own classes (Valheim's assembly, not available): build pieces, their tables, items and
-// structural support.
+// crafting stations and the local player.
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class Piece : MonoBehaviour
@@ -32,15 +31,6 @@ public class ItemDrop : MonoBehaviour
     {
         public string m_name = string.Empty;
         public string m_description = string.Empty;
-    }
-}
-
-public class WearNTear : MonoBehaviour
-{
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    public bool HaveSupport()
-    {
-        return true;
     }
 }
 
