@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using PieceManager;
 using UnityEngine;
 
 namespace ItemManager
@@ -18,21 +19,6 @@ namespace ItemManager
     {
         Smelter,
         BlastFurnace
-    }
-
-    public class LocalizeKey
-    {
-        internal readonly Dictionary<string, string> m_Texts = new Dictionary<string, string>();
-
-        public LocalizeKey English(string text) => Set("English", text);
-
-        public LocalizeKey Spanish(string text) => Set("Spanish", text);
-
-        private LocalizeKey Set(string language, string text)
-        {
-            m_Texts[language] = text;
-            return this;
-        }
     }
 
     public class Trade
@@ -65,12 +51,15 @@ namespace ItemManager
         {
             AssetBundle bundle = EmbeddedAssetBundles.Load(Assembly.GetCallingAssembly(), assetBundleFileName, folderName);
             Prefab = PrefabManager.RegisterPrefab(bundle, prefabName);
+            ItemDrop.SharedData shared = Prefab.GetComponent<ItemDrop>().m_itemData.m_shared;
+            Name = new LocalizeKey(shared.m_name);
+            Description = new LocalizeKey(shared.m_description);
             s_Items.Add(this);
         }
 
         public GameObject Prefab { get; }
-        public LocalizeKey Name { get; } = new LocalizeKey();
-        public LocalizeKey Description { get; } = new LocalizeKey();
+        public LocalizeKey Name { get; }
+        public LocalizeKey Description { get; }
         public Trade Trade { get; } = new Trade();
 
         public void Snapshot(float lightIntensity = 1.3f)

@@ -14,30 +14,6 @@ namespace PieceManager
         Custom
     }
 
-    public class LocalizeKey
-    {
-        internal static readonly List<LocalizeKey> s_Keys = new List<LocalizeKey>();
-        internal readonly Dictionary<string, string> m_Texts = new Dictionary<string, string>();
-
-        public LocalizeKey(string key)
-        {
-            Key = key.TrimStart('$');
-            s_Keys.Add(this);
-        }
-
-        public string Key { get; }
-
-        public LocalizeKey English(string text) => Set("English", text);
-
-        public LocalizeKey Spanish(string text) => Set("Spanish", text);
-
-        private LocalizeKey Set(string language, string text)
-        {
-            m_Texts[language] = text;
-            return this;
-        }
-    }
-
     public class RequiredItemList
     {
         internal readonly List<(string item, int amount, bool recover)> m_Requirements = new List<(string, int, bool)>();

@@ -18,4 +18,26 @@ public class DropOnDestroyed : MonoBehaviour
 public class Destructible : MonoBehaviour
 {
     public float m_health = 10f;
+
+    public void Damage(HitData hit)
+    {
+        m_health -= hit.GetTotalDamage();
+        if (m_health <= 0f)
+        {
+            Destroy();
+        }
+    }
+
+    /// <summary>
+    /// Its drops first, then the object leaves the world.
+    /// </summary>
+    public void Destroy()
+    {
+        foreach (DropOnDestroyed drop in GetComponentsInChildren<DropOnDestroyed>(true))
+        {
+            drop.OnDestroyed();
+        }
+
+        GetComponent<ZNetView>().Destroy();
+    }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's own classes (Valheim's assembly, not available): build pieces, their tables, items and
+// Stand-in for the game's own classes (Valheim's assembly, not available): build pieces, their tables, items,
 // crafting stations and the local player.
 using System;
 using System.Collections.Generic;
@@ -32,6 +32,11 @@ public class ItemDrop : MonoBehaviour
         public string m_name = string.Empty;
         public string m_description = string.Empty;
     }
+}
+
+public class CraftingStation : MonoBehaviour
+{
+    public string m_name = string.Empty;
 }
 
 public class Player : MonoBehaviour

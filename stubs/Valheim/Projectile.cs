@@ -9,6 +9,8 @@ public class HitData
     public Vector3 m_dir;
     public DamageTypes m_damage;
 
+    public float GetTotalDamage() => m_damage.GetTotalDamage();
+
     [Serializable]
     public struct DamageTypes
     {

@@ -4,14 +4,25 @@ using UnityEngine;
 
 public class WearNTear : MonoBehaviour
 {
+    public float m_health = 100f;
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public bool HaveSupport()
     {
         return true;
     }
-}
 
-public class CraftingStation : MonoBehaviour
-{
-    public string m_name = string.Empty;
+    public void Damage(HitData hit)
+    {
+        m_health -= hit.GetTotalDamage();
+        if (m_health <= 0f)
+        {
+            Remove();
+        }
+    }
+
+    public void Remove()
+    {
+        GetComponent<ZNetView>().Destroy();
+    }
 }
