@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using HarmonyLib;
 using PieceManager;
 using UnityEngine;
 
@@ -12,6 +13,7 @@ namespace ItemManager
 {
     public enum Trader
     {
+        None,
         Haldor
     }
 
@@ -44,7 +46,12 @@ namespace ItemManager
     {
         internal static readonly List<Item> s_Items = new List<Item>();
         internal readonly List<Conversion> m_Conversions = new List<Conversion>();
-        internal bool m_Snapshot;
+
+        static Item()
+        {
+            new Harmony("ItemManager.Item").Patch(AccessTools.Method(typeof(ZNetScene), nameof(ZNetScene.Awake)),
+                postfix: new HarmonyMethod(typeof(Item), nameof(AddTradesAndConversions)));
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Item(string assetBundleFileName, string prefabName, string folderName = "assets")
@@ -62,9 +69,46 @@ namespace ItemManager
         public LocalizeKey Description { get; }
         public Trade Trade { get; } = new Trade();
 
+        /// <summary>
+        /// No art to render: the icon is a blank sprite.
+        /// </summary>
         public void Snapshot(float lightIntensity = 1.3f)
         {
-            m_Snapshot = true;
+            Prefab.GetComponent<ItemDrop>().m_itemData.m_shared.m_icons = new[] { new Sprite { name = Prefab.name } };
+        }
+
+        /// <summary>
+        /// As the game starts, each trade goes to its trader's prefab and each conversion to its station's prefab
+        /// (each only once, however often the scene starts).
+        /// </summary>
+        private static void AddTradesAndConversions(ZNetScene __instance)
+        {
+            foreach (Item item in s_Items)
+            {
+                ItemDrop itemDrop = item.Prefab.GetComponent<ItemDrop>();
+                global::Trader trader = __instance.GetPrefab(item.Trade.Trader.ToString())?.GetComponent<global::Trader>();
+                if (item.Trade.Trader != Trader.None && trader != null && trader.m_items.All(trade => trade.m_prefab != itemDrop))
+                {
+                    trader.m_items.Add(new global::Trader.TradeItem
+                    {
+                        m_prefab = itemDrop,
+                        m_price = (int)item.Trade.Price,
+                        m_stack = (int)item.Trade.Stack,
+                        m_requiredGlobalKey = item.Trade.RequiredGlobalKey ?? string.Empty
+                    });
+                }
+
+                foreach (Conversion conversion in item.m_Conversions)
+                {
+                    string station = conversion.Piece == ConversionPiece.Smelter ? "smelter" : "blastfurnace";
+                    Smelter smelter = __instance.GetPrefab(station)?.GetComponent<Smelter>();
+                    ItemDrop input = __instance.GetPrefab(conversion.Input)?.GetComponent<ItemDrop>();
+                    if (smelter != null && input != null && smelter.m_conversion.All(known => known.m_from != input))
+                    {
+                        smelter.m_conversion.Add(new Smelter.ItemConversion { m_from = input, m_to = itemDrop });
+                    }
+                }
+            }
         }
     }
 

@@ -449,6 +449,13 @@ namespace UnityEngine
 
         public IEnumerator GetEnumerator() => m_Children.ToList().GetEnumerator();
     }
+
+    /// <summary>
+    /// No art: a sprite is a blank placeholder.
+    /// </summary>
+    public class Sprite : Object
+    {
+    }
 }
 
 namespace UnityEngine.SceneManagement

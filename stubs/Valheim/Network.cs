@@ -8,7 +8,17 @@ using UnityEngine;
 
 public class ZNetView : MonoBehaviour
 {
-    public bool IsOwner() => true;
+    private bool m_isOwner = true;
+
+    public bool IsOwner() => m_isOwner;
+
+    /// <summary>
+    /// Another peer's copy is not the owner.
+    /// </summary>
+    public void SetOwner(bool owner)
+    {
+        m_isOwner = owner;
+    }
 
     public void Destroy()
     {

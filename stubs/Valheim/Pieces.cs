@@ -31,6 +31,7 @@ public class ItemDrop : MonoBehaviour
     {
         public string m_name = string.Empty;
         public string m_description = string.Empty;
+        public Sprite[] m_icons = new Sprite[0];
     }
 }
 

@@ -52,10 +52,24 @@ public class ZoneSystem : MonoBehaviour
 {
     public static ZoneSystem instance;
 
+    private readonly HashSet<string> m_globalKeys = new HashSet<string>();
+
     private void Start()
     {
         instance = this;
     }
+
+    public void SetGlobalKey(string name)
+    {
+        m_globalKeys.Add(name);
+    }
+
+    public void RemoveGlobalKey(string name)
+    {
+        m_globalKeys.Remove(name);
+    }
+
+    public bool GetGlobalKey(string name) => m_globalKeys.Contains(name);
 }
 
 public static class Utils
