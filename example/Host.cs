@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using BepInEx;
 using Jalvozo;
+using TMPro;
 using UnityEngine;
 
 namespace Example
@@ -34,6 +35,23 @@ namespace Example
             StartSceneObject<ObjectDB>("_ObjectDB",
                 db => db.m_items.AddRange(prefabs.Where(prefab => prefab.GetComponent<ItemDrop>() != null)));
             StartSceneObject<ZoneSystem>("_ZoneSystem", _ => { });
+
+            // The local player holds the Starwarshammer: its build table is the player's, one HUD tab per table tab.
+            PieceTable hammerTable = prefabs.First(prefab => prefab.name == "Starwarshammer")
+                .GetComponent<ItemDrop>().m_itemData.m_shared.m_buildPieces;
+            StartSceneObject<Hud>("_Hud", hud => hud.m_pieceCategoryTabs =
+                hammerTable.m_categoryLabels.Select(_ => CategoryTab(hud.transform)).ToArray());
+            Player.m_localPlayer = StartSceneObject<Player>("Player", player => player.m_buildPieces = hammerTable);
+        }
+
+        private static GameObject CategoryTab(Transform hud)
+        {
+            var tab = new GameObject("PieceCategoryTab");
+            tab.transform.SetParent(hud);
+            var label = new GameObject("Text");
+            label.transform.SetParent(tab.transform);
+            label.AddComponent<TMP_Text>();
+            return tab;
         }
 
         /// <summary>

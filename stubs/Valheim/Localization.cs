@@ -43,7 +43,7 @@ public class Localization
     /// Replaces each "$token" with its word; a token without a word stays as it is.
     /// </summary>
     public string Localize(string text) =>
-        Regex.Replace(text ?? string.Empty, @"\$([\w.]+)",
+        Regex.Replace(text ?? string.Empty, @"\$([\w.\-]+)",
             match => m_translations.TryGetValue(match.Groups[1].Value, out string word) ? word : match.Value);
 }
 

@@ -72,6 +72,16 @@ public class ZNet : MonoBehaviour
     public void Disconnect(ZNetPeer peer)
     {
     }
+
+    // Who is admin: the host, or a client the server has told it is on its admin list.
+    public bool m_localPlayerIsAdmin;
+
+    public bool LocalPlayerIsAdminOrHost() => m_isServer || m_localPlayerIsAdmin;
+
+    private void Awake()
+    {
+        instance = this;
+    }
 }
 
 public class FejdStartup : MonoBehaviour

@@ -2,18 +2,62 @@
 // crafting stations and the local player.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 
 public class Piece : MonoBehaviour
 {
     public string m_name = string.Empty;
     public string m_description = string.Empty;
+    public Sprite m_icon;
+    public PieceCategory m_category;
+    public CraftingStation m_craftingStation;
+    public Requirement[] m_resources = new Requirement[0];
+
+    /// <summary>
+    /// The game's own build tabs; tools may have more (values past these).
+    /// </summary>
+    public enum PieceCategory
+    {
+        Misc,
+        Crafting,
+        Building,
+        Furniture
+    }
+
+    [Serializable]
+    public class Requirement
+    {
+        public ItemDrop m_resItem;
+        public int m_amount = 1;
+        public bool m_recover = true;
+    }
 }
 
+/// <summary>
+/// A tool's build menu: its pieces, and its tabs (each category with its label, paired by index).
+/// </summary>
 public class PieceTable : MonoBehaviour
 {
     public List<GameObject> m_pieces = new List<GameObject>();
+    public List<Piece.PieceCategory> m_categories = new List<Piece.PieceCategory>();
     public List<string> m_categoryLabels = new List<string>();
+
+    [NonSerialized]
+    public List<Piece> m_availablePieces = new List<Piece>();
+
+    /// <summary>
+    /// Fills the pieces the build menu offers to the local player.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void UpdateAvailable()
+    {
+        m_availablePieces.Clear();
+        foreach (GameObject prefab in m_pieces)
+        {
+            m_availablePieces.Add(prefab.GetComponent<Piece>());
+        }
+    }
 }
 
 public class ItemDrop : MonoBehaviour
@@ -31,6 +75,7 @@ public class ItemDrop : MonoBehaviour
     {
         public string m_name = string.Empty;
         public string m_description = string.Empty;
+        public PieceTable m_buildPieces;
     }
 }
 
