@@ -14,7 +14,8 @@ internal sealed class TurretProjectileDamageImmunity : MonoBehaviour
   /// <summary>
   /// Names are stored normalized and compared ignoring case, so " Bolt(Clone) " and "bolt" match.
   /// </summary>
-  private readonly HashSet<string> _ignoredProjectiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+  [SerializeField]
+  private List<string> _ignoredProjectiles = new List<string>();
 
   internal void AddIgnoredProjectile(string projectilePrefabName)
   {
@@ -29,7 +30,7 @@ internal sealed class TurretProjectileDamageImmunity : MonoBehaviour
   internal bool ShouldIgnoreProjectile(string projectilePrefabName)
   {
     string normalized = TurretProjectileDamageImmunitySupport.NormalizeProjectileName(projectilePrefabName);
-    return !string.IsNullOrEmpty(normalized) && _ignoredProjectiles.Contains(normalized);
+    return !string.IsNullOrEmpty(normalized) && _ignoredProjectiles.Contains(normalized, StringComparer.OrdinalIgnoreCase);
   }
 }
 

@@ -31,6 +31,11 @@ public class ItemDrop : MonoBehaviour
     {
         public string m_name = string.Empty;
         public string m_description = string.Empty;
+
+        /// <summary>
+        /// The name of the projectile prefab this item fires as ammo, held by the network scene.
+        /// </summary>
+        public string m_attackProjectile = string.Empty;
     }
 }
 
