@@ -8,7 +8,14 @@ using UnityEngine;
 
 public class ZNetView : MonoBehaviour
 {
-    public bool IsOwner() => true;
+    private bool m_owner = true;
+
+    public bool IsOwner() => m_owner;
+
+    /// <summary>
+    /// Whether this peer owns the object (another peer may, in a multiplayer world).
+    /// </summary>
+    public void SetOwner(bool owner) => m_owner = owner;
 
     public void Destroy()
     {
