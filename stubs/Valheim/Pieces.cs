@@ -77,6 +77,11 @@ public class ItemDrop : MonoBehaviour
         public string m_description = string.Empty;
         public Sprite[] m_icons = new Sprite[0];
         public PieceTable m_buildPieces;
+
+        /// <summary>
+        /// The name of the projectile prefab this item fires as ammo, held by the network scene.
+        /// </summary>
+        public string m_attackProjectile = string.Empty;
     }
 }
 
