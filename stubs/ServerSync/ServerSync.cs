@@ -2,11 +2,21 @@
 // synchronizes to its clients, and the lock that keeps them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BepInEx.Configuration;
+using BepInEx.Logging;
+using HarmonyLib;
 
 namespace ServerSync
 {
-    public class SyncedConfigEntry<T>
+    public abstract class SyncedEntry
+    {
+        internal abstract ConfigEntryBase BaseConfig { get; }
+
+        public bool SynchronizedConfig { get; set; } = true;
+    }
+
+    public class SyncedConfigEntry<T> : SyncedEntry
     {
         internal SyncedConfigEntry(ConfigEntry<T> sourceConfig)
         {
@@ -14,17 +24,44 @@ namespace ServerSync
         }
 
         public ConfigEntry<T> SourceConfig { get; }
-        public bool SynchronizedConfig { get; set; } = true;
+
+        internal override ConfigEntryBase BaseConfig => SourceConfig;
     }
 
+    /// <summary>
+    /// On each connection the client sends its version; the server refuses a client below MinimumRequiredVersion
+    /// and otherwise answers with its version, its lock state and the values of its synchronized entries, which the
+    /// client applies (and refuses a server below its own minimum). While the server's lock is on, a client that is
+    /// not admin puts a synchronized entry it changed back to the server's value.
+    /// </summary>
     public class ConfigSync
     {
-        private readonly List<object> m_Entries = new List<object>();
-        private ConfigEntryBase m_LockingEntry;
+        private static readonly ManualLogSource Log = Logger.CreateLogSource("ServerSync");
+        private static readonly List<ConfigSync> s_configSyncs = new List<ConfigSync>();
+
+        private readonly List<SyncedEntry> m_entries = new List<SyncedEntry>();
+        private readonly Dictionary<SyncedEntry, string> m_serverValues = new Dictionary<SyncedEntry, string>();
+        private ConfigEntryBase m_lockingEntry;
+        // The game this belongs to: the first ZNet that wakes after it was made, as a game loads its plugins first.
+        private ZNet m_net;
+        // On a client, the connection to the server whose values it holds.
+        private ZRpc m_server;
+        private bool m_serverLocked;
+        private bool m_applying;
+
+        static ConfigSync()
+        {
+            var harmony = new Harmony("ServerSync");
+            harmony.Patch(AccessTools.Method(typeof(ZNet), nameof(ZNet.Awake)),
+                postfix: new HarmonyMethod(typeof(ConfigSync), nameof(AttachToGame)));
+            harmony.Patch(AccessTools.Method(typeof(ZNet), nameof(ZNet.OnNewConnection)),
+                postfix: new HarmonyMethod(typeof(ConfigSync), nameof(RegisterConnection)));
+        }
 
         public ConfigSync(string name)
         {
             Name = name;
+            s_configSyncs.Add(this);
         }
 
         public string Name { get; }
@@ -32,16 +69,125 @@ namespace ServerSync
         public string CurrentVersion { get; set; }
         public string MinimumRequiredVersion { get; set; }
 
+        private string RpcName => Name + " ConfigSync";
+
+        private bool IsLocked => m_server != null && m_server.m_socket.IsConnected() && m_serverLocked &&
+                                 !m_net.m_localPlayerIsAdmin;
+
         public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry)
         {
             var synced = new SyncedConfigEntry<T>(configEntry);
-            m_Entries.Add(synced);
+            m_entries.Add(synced);
+            configEntry.SettingChanged += (_, _) => OnLocalChange(synced);
             return synced;
         }
 
         public void AddLockingConfigEntry<T>(ConfigEntry<T> lockingConfig) where T : IConvertible
         {
-            m_LockingEntry = lockingConfig;
+            m_lockingEntry = lockingConfig;
+        }
+
+        private static void AttachToGame(ZNet __instance)
+        {
+            foreach (ConfigSync sync in s_configSyncs.Where(sync => sync.m_net is null))
+            {
+                sync.m_net = __instance;
+            }
+        }
+
+        private static void RegisterConnection(ZNet __instance, ZNetPeer peer)
+        {
+            foreach (ConfigSync sync in s_configSyncs.Where(sync => ReferenceEquals(sync.m_net, __instance)))
+            {
+                peer.m_rpc.Register<ZPackage>(sync.RpcName, sync.RPC_ConfigSync);
+                if (!__instance.IsServer())
+                {
+                    var pkg = new ZPackage();
+                    pkg.Write(sync.CurrentVersion ?? string.Empty);
+                    peer.m_rpc.Invoke(sync.RpcName, pkg);
+                }
+            }
+        }
+
+        private void RPC_ConfigSync(ZRpc rpc, ZPackage pkg)
+        {
+            string version = pkg.ReadString();
+            if (!string.IsNullOrEmpty(MinimumRequiredVersion) &&
+                (!Version.TryParse(version, out Version remote) || remote < Version.Parse(MinimumRequiredVersion)))
+            {
+                Log.LogWarning($"{DisplayName}: peer {rpc.m_socket.GetHostName()} has version {version}, " +
+                               $"at least {MinimumRequiredVersion} is required; disconnecting");
+                m_net.Disconnect(m_net.GetPeer(rpc));
+                return;
+            }
+
+            if (m_net.IsServer())
+            {
+                SendConfig(rpc);
+            }
+            else
+            {
+                ApplyConfig(rpc, pkg);
+            }
+        }
+
+        private void SendConfig(ZRpc rpc)
+        {
+            SyncedEntry[] synced = m_entries.Where(entry => entry.SynchronizedConfig).ToArray();
+            var pkg = new ZPackage();
+            pkg.Write(CurrentVersion ?? string.Empty);
+            pkg.Write(m_lockingEntry != null && Convert.ToInt32(m_lockingEntry.BoxedValue) != 0);
+            pkg.Write(synced.Length);
+            foreach (SyncedEntry entry in synced)
+            {
+                pkg.Write(entry.BaseConfig.Definition.Section);
+                pkg.Write(entry.BaseConfig.Definition.Key);
+                pkg.Write(entry.BaseConfig.GetSerializedValue());
+            }
+
+            rpc.Invoke(RpcName, pkg);
+        }
+
+        private void ApplyConfig(ZRpc rpc, ZPackage pkg)
+        {
+            m_server = rpc;
+            m_serverLocked = pkg.ReadBool();
+            m_serverValues.Clear();
+            for (int count = pkg.ReadInt(); count > 0; count--)
+            {
+                string section = pkg.ReadString();
+                string key = pkg.ReadString();
+                string value = pkg.ReadString();
+                SyncedEntry entry = m_entries.FirstOrDefault(e => e.SynchronizedConfig &&
+                                                                  e.BaseConfig.Definition.Section == section &&
+                                                                  e.BaseConfig.Definition.Key == key);
+                if (entry != null)
+                {
+                    m_serverValues[entry] = value;
+                    SetFromServer(entry, value);
+                }
+            }
+        }
+
+        private void OnLocalChange(SyncedEntry entry)
+        {
+            if (!m_applying && IsLocked && m_serverValues.TryGetValue(entry, out string value))
+            {
+                SetFromServer(entry, value);
+            }
+        }
+
+        private void SetFromServer(SyncedEntry entry, string value)
+        {
+            m_applying = true;
+            try
+            {
+                entry.BaseConfig.SetSerializedValue(value);
+            }
+            finally
+            {
+                m_applying = false;
+            }
         }
     }
 }
