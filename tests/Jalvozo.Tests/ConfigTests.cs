@@ -25,9 +25,16 @@ namespace Jalvozo.Tests
     /// </summary>
     public class SyncedConfigTests : IDisposable
     {
-        private static readonly ConfigEntry<int> s_synced = Bind("Synced", true);
-        private static readonly ConfigEntry<int> s_local = Bind("Local", false);
+        private static readonly ConfigEntry<int> s_synced;
+        private static readonly ConfigEntry<int> s_local;
         private OtherGame m_other;
+
+        // Runs before the first test's other game wakes.
+        static SyncedConfigTests()
+        {
+            s_synced = Bind("Synced", true);
+            s_local = Bind("Local", false);
+        }
 
         public void Dispose()
         {
