@@ -295,15 +295,10 @@ public class ZNet : MonoBehaviour
         }
     }
 
-    // Who is admin: the host, or a client the server has told it is on its admin list.
-    public bool m_localPlayerIsAdmin;
-
+    /// <summary>
+    /// Who is admin: the host, or a client the server has told it is on its admin list.
+    /// </summary>
     public bool LocalPlayerIsAdminOrHost() => m_isServer || m_localPlayerIsAdmin;
-
-    private void Awake()
-    {
-        instance = this;
-    }
 }
 
 public class FejdStartup : MonoBehaviour
