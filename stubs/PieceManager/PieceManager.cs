@@ -296,11 +296,7 @@ namespace PieceManager
         {
             PieceShader,
             VegetationShader,
-            RockShader,
-            RugShader,
-            GrassShader,
-            CustomCreature,
-            UseUnityShader
+            RugShader
         }
 
         public static void RegisterGameObjectForMatSwap(GameObject go)

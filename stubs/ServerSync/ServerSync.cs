@@ -72,7 +72,7 @@ namespace ServerSync
         private string RpcName => Name + " ConfigSync";
 
         private bool IsLocked => m_server != null && m_server.m_socket.IsConnected() && m_serverLocked &&
-                                 !m_net.m_localPlayerIsAdmin;
+                                 !m_net.LocalPlayerIsAdminOrHost();
 
         public SyncedConfigEntry<T> AddConfigEntry<T>(ConfigEntry<T> configEntry)
         {

@@ -118,7 +118,7 @@ namespace UnityEngine
         }
 
         internal static bool IsSerialized(FieldInfo field) =>
-            !field.IsStatic && !field.IsInitOnly && !field.IsLiteral && (field.Attributes & FieldAttributes.NotSerialized) == 0 &&
+            !field.IsStatic && !field.IsInitOnly && !field.IsLiteral && !field.IsDefined(typeof(NonSerializedAttribute), false) &&
             (field.IsPublic || field.IsDefined(typeof(SerializeField), true));
 
         private static object CopyValue(Type type, object value, Dictionary<Object, Object> map, int depth)
@@ -176,7 +176,7 @@ namespace UnityEngine
             }
 
             // A [Serializable] class is copied by value; Unity never leaves one null.
-            if (type.IsClass && !type.IsAbstract && (type.Attributes & TypeAttributes.Serializable) != 0 && !typeof(Delegate).IsAssignableFrom(type) &&
+            if (type.IsClass && !type.IsAbstract && type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(type) &&
                 type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
             {
                 object copy = Activator.CreateInstance(type, true);
