@@ -53,12 +53,6 @@ namespace UnityEngine
 
         public static Vector3 Scale(Vector3 a, Vector3 b) => new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
 
-        public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return a + (b - a) * t;
-        }
-
         public static float Angle(Vector3 from, Vector3 to)
         {
             float denominator = (float)Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
@@ -277,22 +271,13 @@ namespace UnityEngine
         public static float Sqrt(float value) => (float)Math.Sqrt(value);
         public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
         public static int Clamp(int value, int min, int max) => value < min ? min : value > max ? max : value;
-        public static float Clamp01(float value) => Clamp(value, 0f, 1f);
         public static int CeilToInt(float value) => (int)Math.Ceiling(value);
-        public static int FloorToInt(float value) => (int)Math.Floor(value);
         public static int RoundToInt(float value) => (int)Math.Round(value);
-        public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp01(t);
-        public static bool Approximately(float a, float b) => Math.Abs(a - b) < Max(1E-06f * Max(Math.Abs(a), Math.Abs(b)), 1E-45f * 8f);
     }
 
     public static class Random
     {
-        private static System.Random s_Random = new System.Random();
-
-        public static void InitState(int seed)
-        {
-            s_Random = new System.Random(seed);
-        }
+        private static readonly System.Random s_Random = new System.Random();
 
         public static float value => (float)s_Random.NextDouble();
 

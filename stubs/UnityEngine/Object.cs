@@ -86,8 +86,6 @@ namespace UnityEngine
             return Cloner.Clone(original, parent, position, rotation, instantiateInWorldSpace);
         }
 
-        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-
         public static T[] FindObjectsOfType<T>() where T : Object =>
             GameLoop.SceneObjects
                 .Where(gameObject => gameObject.activeInHierarchy)
@@ -158,8 +156,6 @@ namespace UnityEngine
 
         public void StopCoroutine(Coroutine routine) => GameLoop.StopCoroutine(routine);
 
-        public void StopAllCoroutines() => GameLoop.StopCoroutines(this);
-
         public void Invoke(string methodName, float time) => GameLoop.AddInvoke(this, methodName, time, -1f);
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
@@ -168,8 +164,6 @@ namespace UnityEngine
         public void CancelInvoke() => GameLoop.CancelInvoke(this, null);
 
         public void CancelInvoke(string methodName) => GameLoop.CancelInvoke(this, methodName);
-
-        public bool IsInvoking(string methodName) => GameLoop.IsInvoking(this, methodName);
     }
 
     public sealed class GameObject : Object
@@ -319,12 +313,6 @@ namespace UnityEngine
             set => m_LocalRotation = value;
         }
 
-        public Vector3 localScale
-        {
-            get => m_LocalScale;
-            set => m_LocalScale = value;
-        }
-
         public Vector3 position
         {
             get => m_Parent == null ? m_LocalPosition : m_Parent.TransformPoint(m_LocalPosition);
@@ -410,17 +398,10 @@ namespace UnityEngine
                 scale.z != 0f ? local.z / scale.z : 0f);
         }
 
-        public Vector3 TransformDirection(Vector3 direction) => rotation * direction;
-
         public void SetPositionAndRotation(Vector3 newPosition, Quaternion newRotation)
         {
             position = newPosition;
             rotation = newRotation;
-        }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up);
         }
 
         public void SetParent(Transform newParent, bool worldPositionStays = true)

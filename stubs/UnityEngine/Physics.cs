@@ -34,8 +34,6 @@ namespace UnityEngine
             set => m_IsTrigger = value;
         }
 
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>(true);
-
         /// <summary>
         /// The collider as an oriented box (center, rotation, half size) in world space. A sphere overrides the
         /// queries below; other shapes use this box.
@@ -228,27 +226,8 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>
-    /// Treated as the box around the capsule.
-    /// </summary>
     public class CapsuleCollider : Collider
     {
-        [SerializeField]
-        private Vector3 m_Center;
-
-        [SerializeField]
-        private float m_Radius = 0.5f;
-
-        [SerializeField]
-        private float m_Height = 2f;
-
-        internal override void GetWorldBox(out Vector3 worldCenter, out Quaternion rotation, out Vector3 halfSize)
-        {
-            worldCenter = transform.TransformPoint(m_Center);
-            rotation = transform.rotation;
-            Vector3 scale = transform.lossyScale;
-            halfSize = Vector3.Scale(new Vector3(m_Radius, Math.Max(m_Height * 0.5f, m_Radius), m_Radius), scale);
-        }
     }
 
     /// <summary>
