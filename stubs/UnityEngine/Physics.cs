@@ -51,11 +51,11 @@ namespace UnityEngine
             {
                 GetWorldBox(out Vector3 center, out Quaternion rotation, out Vector3 halfSize);
                 Vector3 extents = Vector3.zero;
+                Vector3 x = rotation * Vector3.right * halfSize.x;
+                Vector3 y = rotation * Vector3.up * halfSize.y;
+                Vector3 z = rotation * Vector3.forward * halfSize.z;
                 foreach (Vector3 axis in new[] { Vector3.right, Vector3.up, Vector3.forward })
                 {
-                    Vector3 x = rotation * Vector3.right * halfSize.x;
-                    Vector3 y = rotation * Vector3.up * halfSize.y;
-                    Vector3 z = rotation * Vector3.forward * halfSize.z;
                     float extent = Math.Abs(Vector3.Dot(x, axis)) + Math.Abs(Vector3.Dot(y, axis)) + Math.Abs(Vector3.Dot(z, axis));
                     extents += axis * extent;
                 }
