@@ -1,5 +1,6 @@
 // Stand-in for BepInEx (not available from a registry): ConfigEntryBase, the untyped side of a config entry.
 using System;
+using System.Runtime.CompilerServices;
 using BepInEx.Logging;
 
 namespace BepInEx.Configuration
@@ -31,6 +32,7 @@ namespace BepInEx.Configuration
 
         public event EventHandler SettingChanged;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetSerializedValue()
         {
             return ConfigValueConverter.Serialize(BoxedValue, SettingType);

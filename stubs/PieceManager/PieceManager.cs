@@ -10,6 +10,7 @@ using BepInEx;
 using BepInEx.Configuration;
 using HarmonyLib;
 using ItemManager;
+using ServerSync;
 using UnityEngine;
 
 namespace PieceManager
@@ -224,7 +225,8 @@ namespace PieceManager
 
         /// <summary>
         /// Entries for the station and costs of each piece that has them, in the config file of the plugin that
-        /// made the piece (the plugin component in the scene from the piece's assembly), written once.
+        /// made the piece (the plugin component in the scene from the piece's assembly), written once, and synchronized
+        /// through the plugin's ConfigSync (a static field of the plugin) where it has one.
         /// </summary>
         private static void BindConfigs()
         {
@@ -245,6 +247,8 @@ namespace PieceManager
                 }
 
                 var config = (ConfigFile)AccessTools.Property(typeof(BaseUnityPlugin), "Config").GetValue(plugin);
+                ConfigSync configSync = plugin.GetType().GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                    .Select(field => field.GetValue(null)).OfType<ConfigSync>().FirstOrDefault();
                 bool saveOnConfigSet = config.SaveOnConfigSet;
                 config.SaveOnConfigSet = false;
                 foreach (BuildPiece piece in pieces)
@@ -257,6 +261,8 @@ namespace PieceManager
                         new ConfigDescription("The items the piece costs, as item:amount:recover, separated by commas."));
                     piece.m_StationConfig.SettingChanged += (_, _) => piece.ApplyCosts();
                     piece.m_CostConfig.SettingChanged += (_, _) => piece.ApplyCosts();
+                    configSync?.AddConfigEntry(piece.m_StationConfig);
+                    configSync?.AddConfigEntry(piece.m_CostConfig);
                 }
 
                 config.Save();

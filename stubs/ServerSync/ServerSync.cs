@@ -31,13 +31,17 @@ namespace ServerSync
     /// <summary>
     /// On each connection the client sends its version; the server refuses a client below MinimumRequiredVersion
     /// and otherwise answers with its version, its lock state and the values of its synchronized entries, which the
-    /// client applies (and refuses a server below its own minimum). While the server's lock is on, a client that is
-    /// not admin puts a synchronized entry it changed back to the server's value.
+    /// client applies (and refuses a server below its own minimum); later changes of the server's entries and lock
+    /// reach its clients the same way. While the server's lock is on, a client that is not admin puts a synchronized
+    /// entry it changed back to the server's value. The player's own values stay in the client's file and come back
+    /// when it leaves the server.
     /// </summary>
     public class ConfigSync
     {
         private static readonly ManualLogSource Log = Logger.CreateLogSource("ServerSync");
         private static readonly List<ConfigSync> s_configSyncs = new List<ConfigSync>();
+        // The player's own values of the entries that hold a server's value; config files save these.
+        private static readonly Dictionary<ConfigEntryBase, string> s_localValues = new Dictionary<ConfigEntryBase, string>();
 
         private readonly List<SyncedEntry> m_entries = new List<SyncedEntry>();
         private readonly Dictionary<SyncedEntry, string> m_serverValues = new Dictionary<SyncedEntry, string>();
@@ -56,6 +60,10 @@ namespace ServerSync
                 postfix: new HarmonyMethod(typeof(ConfigSync), nameof(AttachToGame)));
             harmony.Patch(AccessTools.Method(typeof(ZNet), nameof(ZNet.OnNewConnection)),
                 postfix: new HarmonyMethod(typeof(ConfigSync), nameof(RegisterConnection)));
+            harmony.Patch(AccessTools.Method(typeof(ZNet), nameof(ZNet.Disconnect)),
+                postfix: new HarmonyMethod(typeof(ConfigSync), nameof(LeaveServer)));
+            harmony.Patch(AccessTools.Method(typeof(ConfigEntryBase), nameof(ConfigEntryBase.GetSerializedValue)),
+                postfix: new HarmonyMethod(typeof(ConfigSync), nameof(KeepLocalValue)));
         }
 
         public ConfigSync(string name)
@@ -85,6 +93,7 @@ namespace ServerSync
         public void AddLockingConfigEntry<T>(ConfigEntry<T> lockingConfig) where T : IConvertible
         {
             m_lockingEntry = lockingConfig;
+            lockingConfig.SettingChanged += (_, _) => SendToClients(Array.Empty<SyncedEntry>());
         }
 
         private static void AttachToGame(ZNet __instance)
@@ -123,7 +132,7 @@ namespace ServerSync
 
             if (m_net.IsServer())
             {
-                SendConfig(rpc);
+                SendConfig(rpc, m_entries);
             }
             else
             {
@@ -131,9 +140,20 @@ namespace ServerSync
             }
         }
 
-        private void SendConfig(ZRpc rpc)
+        private void SendToClients(IEnumerable<SyncedEntry> entries)
         {
-            SyncedEntry[] synced = m_entries.Where(entry => entry.SynchronizedConfig).ToArray();
+            if (m_net != null && m_net.IsServer())
+            {
+                foreach (ZNetPeer peer in m_net.m_peers)
+                {
+                    SendConfig(peer.m_rpc, entries);
+                }
+            }
+        }
+
+        private void SendConfig(ZRpc rpc, IEnumerable<SyncedEntry> entries)
+        {
+            SyncedEntry[] synced = entries.Where(entry => entry.SynchronizedConfig).ToArray();
             var pkg = new ZPackage();
             pkg.Write(CurrentVersion ?? string.Empty);
             pkg.Write(m_lockingEntry != null && Convert.ToInt32(m_lockingEntry.BoxedValue) != 0);
@@ -152,7 +172,6 @@ namespace ServerSync
         {
             m_server = rpc;
             m_serverLocked = pkg.ReadBool();
-            m_serverValues.Clear();
             for (int count = pkg.ReadInt(); count > 0; count--)
             {
                 string section = pkg.ReadString();
@@ -164,20 +183,62 @@ namespace ServerSync
                 if (entry != null)
                 {
                     m_serverValues[entry] = value;
-                    SetFromServer(entry, value);
+                    s_localValues.TryAdd(entry.BaseConfig, entry.BaseConfig.GetSerializedValue());
+                    SetValue(entry, value);
                 }
             }
         }
 
-        private void OnLocalChange(SyncedEntry entry)
+        private static void LeaveServer(ZNet __instance, ZNetPeer peer)
         {
-            if (!m_applying && IsLocked && m_serverValues.TryGetValue(entry, out string value))
+            foreach (ConfigSync sync in s_configSyncs.Where(sync => ReferenceEquals(sync.m_net, __instance) && sync.m_server == peer.m_rpc))
             {
-                SetFromServer(entry, value);
+                sync.m_server = null;
+                foreach (SyncedEntry entry in sync.m_serverValues.Keys)
+                {
+                    if (s_localValues.Remove(entry.BaseConfig, out string value))
+                    {
+                        sync.SetValue(entry, value);
+                    }
+                }
+
+                sync.m_serverValues.Clear();
             }
         }
 
-        private void SetFromServer(SyncedEntry entry, string value)
+        private static void KeepLocalValue(ConfigEntryBase __instance, ref string __result)
+        {
+            if (s_localValues.TryGetValue(__instance, out string value))
+            {
+                __result = value;
+            }
+        }
+
+        /// <summary>
+        /// A server hands the change on to its clients. On a client it is the player's own value, which the server's
+        /// value replaces again while the configuration is locked.
+        /// </summary>
+        private void OnLocalChange(SyncedEntry entry)
+        {
+            if (m_applying)
+            {
+                return;
+            }
+
+            SendToClients(new[] { entry });
+            if (s_localValues.Remove(entry.BaseConfig))
+            {
+                s_localValues[entry.BaseConfig] = entry.BaseConfig.GetSerializedValue();
+            }
+
+            if (IsLocked && m_serverValues.TryGetValue(entry, out string value))
+            {
+                SetValue(entry, value);
+            }
+        }
+
+        // Sets a value that does not count as the player's change: the server's, or the player's own given back.
+        private void SetValue(SyncedEntry entry, string value)
         {
             m_applying = true;
             try

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using BepInEx;
 using BepInEx.Configuration;
 using Example;
 using HarmonyLib;
@@ -17,11 +18,17 @@ namespace Jalvozo.Tests
     {
         internal static ConfigEntry<Toggle> Lock =>
             (ConfigEntry<Toggle>)AccessTools.Field(typeof(JalvozoPlugin), "_serverConfigLocked").GetValue(null);
+
+        // PieceManager's entries of a piece, bound already: Bind gives them back.
+        internal static ConfigEntry<string> Piece(string key) =>
+            ((ConfigFile)AccessTools.Property(typeof(BaseUnityPlugin), "Config").GetValue(Host.Plugin))
+            .Bind(SyncedConfigTests.OtherGame.Piece, key, string.Empty);
     }
 
     /// <summary>
     /// The plugin's ConfigSync and a second game's (its own config and ConfigSync, then its network), joined by
     /// loopback sockets. Two more entries are bound through the plugin's own config(): one synchronized, one not.
+    /// The other game also has a piece's entries, as PieceManager writes them.
     /// </summary>
     public class SyncedConfigTests : IDisposable
     {
@@ -45,7 +52,9 @@ namespace Jalvozo.Tests
             }
 
             ZNet.instance.m_isServer = false;
+            ZNet.instance.m_localPlayerIsAdmin = false;
             PluginConfig.Lock.Value = Toggle.On;
+            PluginConfig.Piece("Crafting Costs").Value = "CreditobancarioBronce:1:True";
             s_synced.Value = 10;
             s_local.Value = 10;
         }
@@ -70,6 +79,47 @@ namespace Jalvozo.Tests
             PluginConfig.Lock.Value = Toggle.Off;
             Assert.Equal(42, s_synced.Value);
             Assert.Equal(Toggle.On, PluginConfig.Lock.Value);
+        }
+
+        [Fact]
+        public void APiecesCostAndStationFollowTheServerAndOnlyAnAdminChangesThemUnderTheLock()
+        {
+            m_other = new OtherGame(true, "1.0.6", Toggle.On, 42);
+            Piece piece = ZNetScene.instance.GetPrefab(OtherGame.Piece).GetComponent<Piece>();
+            ConfigEntry<string> costs = PluginConfig.Piece("Crafting Costs");
+
+            Assert.Equal("piece_workbench", piece.m_craftingStation.name);
+            Assert.Equal(("Stone", 3, false), Cost(piece));
+            costs.Value = "Coal:2:True";
+            Assert.Equal(("Stone", 3, false), Cost(piece));
+            ZNet.instance.m_localPlayerIsAdmin = true;
+            costs.Value = "Coal:2:True";
+            Assert.Equal(("Coal", 2, true), Cost(piece));
+        }
+
+        [Fact]
+        public void TheServersValuesStayOutOfTheClientsFileAndGoWhenItLeaves()
+        {
+            m_other = new OtherGame(true, "1.0.6", Toggle.Off, 42);
+            Piece piece = ZNetScene.instance.GetPrefab(OtherGame.Piece).GetComponent<Piece>();
+            Assert.Equal(42, s_synced.Value);
+            Assert.Contains("Synced = 10", File.ReadAllText(Game.ConfigFile));
+
+            UnityEngine.Object.Destroy(m_other.Net.gameObject);
+            m_other = null;
+            GameLoop.Advance(0.04f);
+
+            Assert.Equal(10, s_synced.Value);
+            Assert.Equal(Toggle.On, PluginConfig.Lock.Value);
+            Assert.Equal("ForjaEstelar", piece.m_craftingStation.name);
+            Assert.Equal(("CreditobancarioBronce", 1, true), Cost(piece));
+            Assert.Contains("Synced = 10", File.ReadAllText(Game.ConfigFile));
+        }
+
+        private static (string, int, bool) Cost(Piece piece)
+        {
+            Piece.Requirement cost = Assert.Single(piece.m_resources);
+            return (cost.m_resItem.name, cost.m_amount, cost.m_recover);
         }
 
         [Fact]
@@ -111,8 +161,9 @@ namespace Jalvozo.Tests
         /// <summary>
         /// A second game with this plugin's entries (all synchronized on its side), joined to this one.
         /// </summary>
-        private sealed class OtherGame
+        internal sealed class OtherGame
         {
+            internal const string Piece = "STA_LargeTree3";
             internal readonly ConfigEntry<Toggle> Lock;
             internal readonly ConfigEntry<int> Synced;
             internal readonly ConfigEntry<int> Local;
@@ -132,6 +183,8 @@ namespace Jalvozo.Tests
                 sync.AddLockingConfigEntry(Lock);
                 sync.AddConfigEntry(Synced);
                 sync.AddConfigEntry(Local);
+                sync.AddConfigEntry(config.Bind(Piece, "Crafting Station", "piece_workbench"));
+                sync.AddConfigEntry(config.Bind(Piece, "Crafting Costs", "Stone:3:False"));
 
                 Net = new GameObject("OtherGame").AddComponent<ZNet>();
                 Net.m_isServer = isServer;
@@ -196,6 +249,25 @@ namespace Jalvozo.Tests
             WriteLock("On");
             WaitFor(() => false, 1.5);
             Assert.Equal(Toggle.Off, PluginConfig.Lock.Value);
+        }
+
+        [Fact]
+        public void AServersChangeOnDiskReachesAJoinedClient()
+        {
+            ZNet.instance.m_isServer = true;
+            var client = new SyncedConfigTests.OtherGame(false, "1.0.6", Toggle.On, 1);
+            try
+            {
+                WriteLock("Off");
+
+                Assert.True(WaitFor(() => client.Lock.Value == Toggle.Off));
+            }
+            finally
+            {
+                UnityEngine.Object.Destroy(client.Net.gameObject);
+                GameLoop.Advance(0.04f);
+                ZNet.instance.m_isServer = false;
+            }
         }
 
         [Fact]
