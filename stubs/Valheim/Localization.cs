@@ -1,7 +1,9 @@
 // Stand-in for the game's own classes (Valheim's assembly, not available): the localization table, the
 // Localize component and the HUD's category tabs.
+using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using TMPro;
 using UnityEngine;
 
 public class Localization
@@ -63,5 +65,17 @@ public class Hud : MonoBehaviour
     private void Awake()
     {
         instance = this;
+    }
+
+    /// <summary>
+    /// The build menu shows each tab of the local player's build table with its label in the selected language.
+    /// </summary>
+    private void Update()
+    {
+        PieceTable table = Player.m_localPlayer == null ? null : Player.m_localPlayer.m_buildPieces;
+        for (int i = 0; table != null && i < Math.Min(m_pieceCategoryTabs.Length, table.m_categoryLabels.Count); i++)
+        {
+            m_pieceCategoryTabs[i].GetComponentInChildren<TMP_Text>(true).text = Localization.instance.Localize(table.m_categoryLabels[i]);
+        }
     }
 }

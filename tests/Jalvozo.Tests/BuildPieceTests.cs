@@ -57,26 +57,43 @@ namespace Jalvozo.Tests
             }
         }
 
+        private static TMP_Text[] CustomTabs()
+        {
+            PieceTable table = HammerTable;
+            return Enumerable.Range(0, table.m_categoryLabels.Count)
+                .Where(i => table.m_categoryLabels[i].StartsWith("$piecemanager_cat_"))
+                .Select(i => Hud.instance.m_pieceCategoryTabs[i].GetComponentInChildren<TMP_Text>(true))
+                .ToArray();
+        }
+
+        [Fact]
+        public void TheBuildMenuShowsTheCategoryTabsInEnglishFromTheStart()
+        {
+            Game.Start();
+            foreach (TMP_Text tab in CustomTabs())
+            {
+                tab.text = string.Empty;
+            }
+
+            GameLoop.Advance(0.02f);
+            Assert.Equal(new[] { "Endor", "Utilities", "Plants", "Decorations", "Desert", "Imperium" }, CustomTabs().Select(tab => tab.text));
+        }
+
         [Fact]
         public void CategoryTabsReadInTheSelectedLanguage()
         {
             Game.Start();
-            PieceTable table = HammerTable;
-            string[] CustomTabs() => Enumerable.Range(0, table.m_categoryLabels.Count)
-                .Where(i => table.m_categoryLabels[i].StartsWith("$piecemanager_cat_"))
-                .Select(i => Hud.instance.m_pieceCategoryTabs[i].GetComponentInChildren<TMP_Text>(true).text)
-                .ToArray();
             try
             {
                 Localization.instance.SetupLanguage("Spanish");
-                Assert.Equal(new[] { "Endor", "Utilidades", "Plantas", "Decoraciones", "Desierto", "Imperio" }, CustomTabs());
+                Assert.Equal(new[] { "Endor", "Utilidades", "Plantas", "Decoraciones", "Desierto", "Imperio" }, CustomTabs().Select(tab => tab.text));
             }
             finally
             {
                 Localization.instance.SetupLanguage("English");
             }
 
-            Assert.Equal(new[] { "Endor", "Utilities", "Plants", "Decorations", "Desert", "Imperium" }, CustomTabs());
+            Assert.Equal(new[] { "Endor", "Utilities", "Plants", "Decorations", "Desert", "Imperium" }, CustomTabs().Select(tab => tab.text));
         }
 
         [Fact]
