@@ -72,7 +72,9 @@ public class Turret : MonoBehaviour
             return;
         }
 
+        // The turret turns its eye toward the target before it shoots.
         m_targetPoint = target.transform.position;
+        m_eye.transform.rotation = Quaternion.LookRotation(m_targetPoint - m_eye.transform.position);
         m_lastAttackTime = Time.time;
         ShootProjectile();
     }

@@ -120,6 +120,35 @@ namespace Jalvozo.Tests
         }
 
         [Fact]
+        public void TurretsHitATargetToTheirSideOrBehindThem()
+        {
+            using var world = new Placed();
+            Turret imperial = world.PlaceTurret("STA_Piece_ImperialTurret", Vector3.zero, 20);
+            Turret hoth = world.PlaceTurret("STA_Piece_HothTurret", new Vector3(500f, 0f, 0f), 20);
+            Collider side = world.Place(Placed.WorldPrefab("Deer"), new Vector3(30f, 0f, 0f)).GetComponent<Collider>();
+            Collider behind = world.Place(Placed.WorldPrefab("Deer"), new Vector3(500f, 0f, -30f)).GetComponent<Collider>();
+
+            GameLoop.Advance(GameLoop.FrameTime);
+            Projectile[] shots = Placed.Projectiles(imperial.gameObject).Concat(Placed.Projectiles(hoth.gameObject)).ToArray();
+            Assert.Equal(3, shots.Length);
+            Transform eye = imperial.m_eye.transform;
+            Assert.Equal(new[] { -0.4f, 0.4f }, shots.Take(2).Select(shot => (float)Math.Round(Vector3.Dot(shot.transform.position - eye.position, eye.right), 1)));
+
+            Vector3[] last = shots.Select(shot => shot.transform.position).ToArray();
+            for (int frame = 0; frame < 50; frame++)
+            {
+                GameLoop.Advance(GameLoop.FrameTime);
+                for (int i = 0; i < shots.Length; i++)
+                {
+                    last[i] = shots[i] == null ? last[i] : shots[i].transform.position;
+                }
+            }
+
+            Assert.All(shots, shot => Assert.True(shot == null));
+            Assert.All(new[] { side, side, behind }.Zip(last), hit => Assert.True(Vector3.Distance(hit.Second, hit.First.ClosestPoint(hit.Second)) < 1f));
+        }
+
+        [Fact]
         public void OneAttackFiresThreeVolleysAFifthOfASecondApartAtRangeSixty()
         {
             using var world = new Placed();
