@@ -226,6 +226,7 @@ namespace ServerSync
             }
 
             SendToClients(new[] { entry });
+            // Once the old value is removed, GetSerializedValue gives the entry's own new value.
             if (s_localValues.Remove(entry.BaseConfig))
             {
                 s_localValues[entry.BaseConfig] = entry.BaseConfig.GetSerializedValue();

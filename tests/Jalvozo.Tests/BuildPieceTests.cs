@@ -1,9 +1,6 @@
 using System.IO;
 using System.Linq;
-using BepInEx;
 using BepInEx.Configuration;
-using Example;
-using HarmonyLib;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -136,9 +133,8 @@ namespace Jalvozo.Tests
         public void ConfigEntriesChangeTheStationAndCosts()
         {
             Game.Start();
-            var config = (ConfigFile)AccessTools.Property(typeof(BaseUnityPlugin), "Config").GetValue(Host.Plugin);
-            ConfigEntry<string> station = config.Bind("STA_LargeTree3", "Crafting Station", string.Empty);
-            ConfigEntry<string> costs = config.Bind("STA_LargeTree3", "Crafting Costs", string.Empty);
+            ConfigEntry<string> station = PluginConfig.PieceEntry("Crafting Station");
+            ConfigEntry<string> costs = PluginConfig.PieceEntry("Crafting Costs");
             Piece piece = PieceOf("STA_LargeTree3");
             try
             {
@@ -148,7 +144,7 @@ namespace Jalvozo.Tests
                 string text = File.ReadAllText(Game.ConfigFile);
                 int at = text.IndexOf("Crafting Costs = ", text.IndexOf("[STA_LargeTree3]"));
                 File.WriteAllText(Game.ConfigFile, text.Substring(0, at) + "Crafting Costs = Stone:3:False,Coal:2:True" + text.Substring(text.IndexOf('\n', at)));
-                config.Reload();
+                station.ConfigFile.Reload();
                 Assert.Equal(new[] { (Item("Stone"), 3, false), (Item("Coal"), 2, true) },
                     piece.m_resources.Select(cost => (cost.m_resItem, cost.m_amount, cost.m_recover)));
                 Assert.DoesNotContain("[SUN_Hongo]", text);

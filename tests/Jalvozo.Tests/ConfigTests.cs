@@ -16,13 +16,16 @@ namespace Jalvozo.Tests
 {
     internal static class PluginConfig
     {
+        // The piece whose entries, written by PieceManager, the tests change.
+        internal const string Piece = "STA_LargeTree3";
+
         internal static ConfigEntry<Toggle> Lock =>
             (ConfigEntry<Toggle>)AccessTools.Field(typeof(JalvozoPlugin), "_serverConfigLocked").GetValue(null);
 
-        // PieceManager's entries of a piece, bound already: Bind gives them back.
-        internal static ConfigEntry<string> Piece(string key) =>
+        // PieceManager's entries of the piece, bound already: Bind gives them back.
+        internal static ConfigEntry<string> PieceEntry(string key) =>
             ((ConfigFile)AccessTools.Property(typeof(BaseUnityPlugin), "Config").GetValue(Host.Plugin))
-            .Bind(SyncedConfigTests.OtherGame.Piece, key, string.Empty);
+            .Bind(Piece, key, string.Empty);
     }
 
     /// <summary>
@@ -54,7 +57,7 @@ namespace Jalvozo.Tests
             ZNet.instance.m_isServer = false;
             ZNet.instance.m_localPlayerIsAdmin = false;
             PluginConfig.Lock.Value = Toggle.On;
-            PluginConfig.Piece("Crafting Costs").Value = "CreditobancarioBronce:1:True";
+            PluginConfig.PieceEntry("Crafting Costs").Value = "CreditobancarioBronce:1:True";
             s_synced.Value = 10;
             s_local.Value = 10;
         }
@@ -85,8 +88,8 @@ namespace Jalvozo.Tests
         public void APiecesCostAndStationFollowTheServerAndOnlyAnAdminChangesThemUnderTheLock()
         {
             m_other = new OtherGame(true, "1.0.6", Toggle.On, 42);
-            Piece piece = ZNetScene.instance.GetPrefab(OtherGame.Piece).GetComponent<Piece>();
-            ConfigEntry<string> costs = PluginConfig.Piece("Crafting Costs");
+            Piece piece = ZNetScene.instance.GetPrefab(PluginConfig.Piece).GetComponent<Piece>();
+            ConfigEntry<string> costs = PluginConfig.PieceEntry("Crafting Costs");
 
             Assert.Equal("piece_workbench", piece.m_craftingStation.name);
             Assert.Equal(("Stone", 3, false), Cost(piece));
@@ -101,7 +104,7 @@ namespace Jalvozo.Tests
         public void TheServersValuesStayOutOfTheClientsFileAndGoWhenItLeaves()
         {
             m_other = new OtherGame(true, "1.0.6", Toggle.Off, 42);
-            Piece piece = ZNetScene.instance.GetPrefab(OtherGame.Piece).GetComponent<Piece>();
+            Piece piece = ZNetScene.instance.GetPrefab(PluginConfig.Piece).GetComponent<Piece>();
             Assert.Equal(42, s_synced.Value);
             Assert.Contains("Synced = 10", File.ReadAllText(Game.ConfigFile));
 
@@ -163,7 +166,6 @@ namespace Jalvozo.Tests
         /// </summary>
         internal sealed class OtherGame
         {
-            internal const string Piece = "STA_LargeTree3";
             internal readonly ConfigEntry<Toggle> Lock;
             internal readonly ConfigEntry<int> Synced;
             internal readonly ConfigEntry<int> Local;
@@ -183,8 +185,8 @@ namespace Jalvozo.Tests
                 sync.AddLockingConfigEntry(Lock);
                 sync.AddConfigEntry(Synced);
                 sync.AddConfigEntry(Local);
-                sync.AddConfigEntry(config.Bind(Piece, "Crafting Station", "piece_workbench"));
-                sync.AddConfigEntry(config.Bind(Piece, "Crafting Costs", "Stone:3:False"));
+                sync.AddConfigEntry(config.Bind(PluginConfig.Piece, "Crafting Station", "piece_workbench"));
+                sync.AddConfigEntry(config.Bind(PluginConfig.Piece, "Crafting Costs", "Stone:3:False"));
 
                 Net = new GameObject("OtherGame").AddComponent<ZNet>();
                 Net.m_isServer = isServer;
