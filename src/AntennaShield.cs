@@ -124,9 +124,10 @@ namespace Jalvozo
                 Renderer renderer = _forceFieldTransform.GetComponentInChildren<Renderer>(true);
                 if (renderer != null)
                 {
-                    // extents.magnitude is the half-diagonal of the world bounding box. For a
-                    // sphere of radius 10 this is about 17.3, not 10.
-                    radius = renderer.bounds.extents.magnitude;
+                    // The largest half-extent of the world bounding box. For a sphere of radius 10
+                    // this is 10.
+                    Vector3 extents = renderer.bounds.extents;
+                    radius = Mathf.Max(extents.x, extents.y, extents.z);
                 }
             }
 

@@ -41,6 +41,12 @@ internal sealed class TurretBurstFire : MonoBehaviour
     _burstRunning = false;
   }
 
+  // Deactivating the object stops the coroutine before it clears the flag.
+  private void OnDisable()
+  {
+    CancelBurst();
+  }
+
   internal static void Attach(GameObject prefab, int ammoPerVolley, float attackRange = DefaultAttackRange)
   {
     if (prefab == null)

@@ -189,6 +189,11 @@ namespace Jalvozo.Tests
             Assert.Equal((2, 1), (Placed.Projectiles(lowAmmo.gameObject).Length, lowAmmo.GetAmmo()));
             Assert.Equal((1, 19), (Placed.Projectiles(disabled.gameObject).Length, disabled.GetAmmo()));
             Assert.Equal((3, 17), (Placed.Projectiles(busy.gameObject).Length, busy.GetAmmo()));
+
+            // Turned on again, it fires a new burst.
+            disabled.gameObject.SetActive(true);
+            GameLoop.Advance(1f);
+            Assert.Equal(16, disabled.GetAmmo());
         }
 
         [Fact]
