@@ -41,7 +41,7 @@ public static class PiecesPatchSupport
             Vector3.down,
             VerticalHits,
             VerticalCheckDistance,
-            -5,
+            Physics.DefaultRaycastLayers,
             QueryTriggerInteraction.Ignore);
 
         Collider closestVertical = null;
@@ -76,7 +76,7 @@ public static class PiecesPatchSupport
             position,
             LateralCheckRadius,
             LateralHits,
-            -5,
+            Physics.DefaultRaycastLayers,
             QueryTriggerInteraction.Ignore);
 
         // Any themed piece within 4 units counts, whatever its direction. Overlaps beyond 128 are
