@@ -23,7 +23,7 @@ internal sealed class TurretBurstFire : MonoBehaviour
   /// </summary>
   private const int VolleysPerBurst = 3;
   private const float TimeBetweenVolleys = 0.2f;
-  private const float DefaultAttackRange = 60f;
+  internal const float DefaultAttackRange = 60f;
   /// <summary>
   /// Static, so the warning appears at most once for all turrets together.
   /// </summary>
@@ -65,11 +65,11 @@ internal sealed class TurretBurstFire : MonoBehaviour
     }
 
     // Reuses an existing component, so repeated Attach calls update one instance.
-    var support = turret.GetComponent<TurretBurstFire>() ?? turret.gameObject.AddComponent<TurretBurstFire>();
-    support._turret = turret;
+    var burstFire = turret.GetComponent<TurretBurstFire>() ?? turret.gameObject.AddComponent<TurretBurstFire>();
+    burstFire._turret = turret;
     // Clamped to at least 1 round per volley and at least 1 unit of range. For example, 0 ammo
     // becomes 1.
-    support._ammoPerVolley = Mathf.Max(1, ammoPerVolley);
+    burstFire._ammoPerVolley = Mathf.Max(1, ammoPerVolley);
     SetAttackRange(turret, Mathf.Max(1f, attackRange));
   }
 
@@ -171,7 +171,7 @@ internal static class TurretBurstFireSupport
 {
   private sealed class BurstPatchState
   {
-    internal TurretBurstFire Support;
+    internal TurretBurstFire BurstFire;
     internal bool TrackedCall;
     internal bool StartsBurst;
   }
@@ -191,7 +191,7 @@ internal static class TurretBurstFireSupport
   [ThreadStatic]
   private static bool _scheduledVolley;
 
-  internal static void Attach(GameObject prefab, int ammoPerVolley, float attackRange = 60f)
+  internal static void Attach(GameObject prefab, int ammoPerVolley, float attackRange = TurretBurstFire.DefaultAttackRange)
   {
     TurretBurstFire.Attach(prefab, ammoPerVolley, attackRange);
   }
@@ -230,14 +230,14 @@ internal static class TurretBurstFireSupport
     if (__instance == null)
       return true;
 
-    var support = __instance.GetComponent<TurretBurstFire>();
-    if (support == null)
+    var burstFire = __instance.GetComponent<TurretBurstFire>();
+    if (burstFire == null)
       return true;
 
     bool scheduledVolley = _shootCallDepth > 0;
     // An ordinary shot while a burst is running is skipped: returning false stops the original
     // method from running.
-    if (!scheduledVolley && !_scheduledVolley && support.IsBurstRunning)
+    if (!scheduledVolley && !_scheduledVolley && burstFire.IsBurstRunning)
       return false;
 
     // Incremented only for calls that go ahead. The finalizer undoes it for the same calls through
@@ -245,9 +245,9 @@ internal static class TurretBurstFireSupport
     _shootCallDepth++;
     __state = new BurstPatchState
     {
-      Support = support,
+      BurstFire = burstFire,
       TrackedCall = true,
-      StartsBurst = !scheduledVolley && !_scheduledVolley && support.TryBeginBurst()
+      StartsBurst = !scheduledVolley && !_scheduledVolley && burstFire.TryBeginBurst()
     };
 
     return true;
@@ -260,7 +260,7 @@ internal static class TurretBurstFireSupport
 
     // Postfixes run only when the shot completes. A throwing shot is handled by the finalizer
     // instead.
-    __state.Support.StartRemainingVolleys();
+    __state.BurstFire.StartRemainingVolleys();
   }
 
   internal static void FireScheduledVolley(Turret turret)
@@ -294,7 +294,7 @@ internal static class TurretBurstFireSupport
       _shootCallDepth = Mathf.Max(0, _shootCallDepth - 1);
 
     if (__exception != null && __state != null && __state.StartsBurst)
-      __state.Support.CancelBurst();
+      __state.BurstFire.CancelBurst();
 
     return __exception;
   }
