@@ -138,8 +138,7 @@ internal static class TurretTrophyTargetSupport
 
   private static void CopyMissingSerializedConfiguration(Turret source, Turret destination)
   {
-    Type turretType = typeof(Turret);
-    FieldInfo[] fields = turretType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+    FieldInfo[] fields = typeof(Turret).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
     var copiedFields = new List<string>();
 
     foreach (FieldInfo field in fields)
